@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Values are named SwitchLeftRight and FlowTheSameWay.
+/// </summary>
+public enum eCloudFlowBehavior
+{
+	SwitchLeftRight,
+	FlowTheSameWay
+}
