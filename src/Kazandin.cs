@@ -132,8 +132,7 @@ public class Kazandin : MonoBehaviour {
 	}
 	void DoNextLevel()
 	{
-		// Goes to "Menu", the same as DoChooseLevels, and does not load the next level.
-		Application.LoadLevel("Menu");
+		Application.LoadLevel(Application.loadedLevel + 1);
 		
 	}
 	

@@ -12,17 +12,14 @@ public class buttonsc : MonoBehaviour {
 	
 	}
 
-	/// <summary>
-	/// Menu and List both reload the current scene by index, so neither one leaves it.
-	/// </summary>
 	public void Menu()
 	{
-		Application.LoadLevel (Application.loadedLevel);
+		Application.LoadLevel ("Menu");
 	}
 
 	public void List()
 	{
-		Application.LoadLevel (Application.loadedLevel);
+		Application.LoadLevel ("Menu");
 	}
 
 }

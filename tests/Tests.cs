@@ -53,12 +53,20 @@ public class Tests {
 	}
 
 	[Fact]
-	public void FinishButtonsLoadTheirLevels()
+	public void ButtonsLoadTheirLevels()
 	{
 		Application.LoadLevel("7");
 		new GameObject("finish").AddComponent<Kazandin>().gameObject.SendMessage("DoReplay");
 		Assert.Equal("7", Application.loadedLevelName);
+		new GameObject("finish").AddComponent<Kazandin>().gameObject.SendMessage("DoNextLevel");
+		Assert.Equal("8", Application.loadedLevelName);
 		new GameObject("finish").AddComponent<Kazandin>().gameObject.SendMessage("DoChooseLevels");
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Application.LoadLevel("7");
+		new GameObject("buttons").AddComponent<buttonsc>().Menu();
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Application.LoadLevel("7");
+		new GameObject("buttons").AddComponent<buttonsc>().List();
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
