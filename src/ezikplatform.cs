@@ -27,8 +27,7 @@ public class ezikplatform : MonoBehaviour {
 	{
 		// Destroy takes effect at frame end, so transform is still readable for the spawn below.
 		Destroy (gameObject);
-		Rigidbody2D clone1;
-		clone1 = Instantiate(parcaplatform,transform.position,transform.rotation) as Rigidbody2D;
+		Instantiate(parcaplatform,transform.position,transform.rotation);
 
 	}
 }
